@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Data;
 using DeviceConnections;
-using PushServer;
 using AxZKFPEngXControl;
 using AccessUtils;
 
