@@ -40,12 +40,7 @@ namespace AxZKFPEngXControl
 
         public static void PlaceFinger(string template, int quality)
         {
-            List<AxZKFPEngX> engines;
-            lock (_sensorEngines)
-            {
-                engines = new List<AxZKFPEngX>(_sensorEngines);
-            }
-            foreach (AxZKFPEngX engine in engines)
+            foreach (AxZKFPEngX engine in _sensorEngines.ToArray())
             {
                 engine.Press(template, quality);
             }
@@ -82,20 +77,14 @@ namespace AxZKFPEngXControl
 
         public int InitEngine()
         {
-            lock (_sensorEngines)
-            {
-                if (!_sensorEngines.Contains(this))
-                    _sensorEngines.Add(this);
-            }
+            if (!_sensorEngines.Contains(this))
+                _sensorEngines.Add(this);
             return 0;
         }
 
         public void EndEngine()
         {
-            lock (_sensorEngines)
-            {
-                _sensorEngines.Remove(this);
-            }
+            _sensorEngines.Remove(this);
             CancelEnroll();
         }
 
