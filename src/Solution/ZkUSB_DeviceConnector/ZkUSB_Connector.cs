@@ -81,8 +81,8 @@ namespace ZkUSB_DeviceConnector
 
         public void CtrlBioUSB_OnCapture(object sender, IZKFPEngXEvents_OnCaptureEvent e)
         {
-            int dch12 = 8;
-            int psri = 0;
+            int score = 8;
+            int processedFPNumber = 0;
 
             DateTime sensorTimeStamp = DateTime.Now;
 
@@ -90,8 +90,8 @@ namespace ZkUSB_DeviceConnector
                 return;
 
             string aTemplate = _zkUSBBioDevice.GetTemplateAsString();
-            int ScoreValue = _zkUSBBioDevice.IdentificationFromStrInFPCacheDB(fpcHandle, aTemplate, ref dch12, ref psri);
-            if (ScoreValue == -1)
+            int userIndex = _zkUSBBioDevice.IdentificationFromStrInFPCacheDB(fpcHandle, aTemplate, ref score, ref processedFPNumber);
+            if (userIndex == -1)
             {
                 this.UserNotVerify(this, new DeviceConnNotVerifyEventArgs(_idDevice, _name, _ip, sensorTimeStamp));
                 return;
@@ -101,7 +101,7 @@ namespace ZkUSB_DeviceConnector
                 string serialNumberVerify = "-1";
                 int versionFinger = -1;
 
-                this.UserVerify(this, new DeviceConnVerifyEventArgs(_idDevice, _name, _ip, GetEnrollNumber(ScoreValue), (int)DeviceConnection.DBFingerVeinsFaceVerify.Fingerprint, sensorTimeStamp, 1, serialNumberVerify, "-1", -1, versionFinger));
+                this.UserVerify(this, new DeviceConnVerifyEventArgs(_idDevice, _name, _ip, GetEnrollNumber(userIndex), (int)DeviceConnection.DBFingerVeinsFaceVerify.Fingerprint, sensorTimeStamp, 1, serialNumberVerify, "-1", -1, versionFinger));
                 
             }
 
