@@ -54,19 +54,19 @@ namespace ZkUSB_DeviceConnector
         {
             string txt = string.Empty;
             int err = 0;
-            string fGroup = string.Empty;
+            string template = string.Empty;
             if (e.actionResult)
             {
                 txt = "Impress\u00E3o digital adicionada com sucesso!";
                 err = 0;
-                fGroup = this._zkUSBBioDevice.GetTemplateAsString();
+                template = this._zkUSBBioDevice.GetTemplateAsString();
             }
             else
             {
                 txt = "Impress\u00F5es digitais incoerentes!";
                 err = 4;
             }
-            this.EnrollFingerDevice(this, new EnrollFingerEventArgs(_idDevice, _name, _ip, -1, 0, fGroup.Length, txt, DateTime.Now, err, fGroup));
+            this.EnrollFingerDevice(this, new EnrollFingerEventArgs(_idDevice, _name, _ip, -1, 0, template.Length, txt, DateTime.Now, err, template));
         }
 
         public void CtrlBioUSB_OnFeatureInfo(object sender, IZKFPEngXEvents_OnFeatureInfoEvent e)
